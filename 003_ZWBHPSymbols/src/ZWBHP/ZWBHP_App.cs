@@ -1,8 +1,5 @@
 using System;
-using ZwSoft.ZwCAD.Windows;
-using ZWBHP.Library;
 using ZwSoft.ZwCAD.Runtime;
-using ZwSoft.ZwCAD.Internal;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.Geometry;

@@ -5,7 +5,6 @@ using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Colors;
-using ZwSoft.ZwCAD.GraphicsInterface;
 using CalriTor;
 
 namespace ZWBHP_Symbols
@@ -14,7 +13,7 @@ namespace ZWBHP_Symbols
     {
         class YouAreHere
         {
-            internal static void Draw(Point3d firstPoint, Library.ITextProvider texts)
+            internal static void Draw(Point3d firstPoint, global::Library.ITextProvider texts)
             {
                 var doc = dwg.DocumentManager.MdiActiveDocument;
 

@@ -3,9 +3,8 @@ using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using ZwSoft.ZwCAD.Windows;
 using ZwSoft.ZwCAD.Colors;
-using ZWBHP.Library;
+using Library;
 
 namespace ZWBHP.Settings
 {

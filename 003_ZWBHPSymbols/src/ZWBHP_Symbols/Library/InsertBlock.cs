@@ -3,11 +3,9 @@ using System.IO;
 using Library;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using ZwSoft.ZwCAD.GraphicsInterface;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.ApplicationServices.Core;
-using ZwSoft.ZwCAD.Internal;
 
 
 namespace ZWBHP_Symbols.Library

@@ -1,4 +1,3 @@
-using Library;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,8 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ZwSoft.ZwCAD.ApplicationServices;
 using CalriTor;
-using CalriTor.Templates;
-using CalriTor.UI;
 
 namespace ZWBHP_Symbols.Library
 {

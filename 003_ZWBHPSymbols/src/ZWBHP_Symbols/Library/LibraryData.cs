@@ -5,8 +5,6 @@ using System.Linq;
 
 namespace ZWBHP_Symbols.Library
 {
-    // Kind of library item
-    internal enum LibraryItemKind { Dwg, Manify, DrawingBlock }
 
     // A single library content item (catalog drawing, MANIFY file or block in the current drawing)
     internal class LibraryItem
@@ -26,7 +24,6 @@ namespace ZWBHP_Symbols.Library
     }
 
     // One node of the library tree
-    internal enum NodeKind { Recent, Favorites, Block, Folder, RawFilter, Drpf, Catalog }
     internal class NodeInfo
     {
         internal readonly NodeKind Kind;
