@@ -4,7 +4,6 @@ using System.Windows;
 using ZwSoft.Windows;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
-using ZwSoft.ZwCAD.Ribbon;
 using ZwSoft.ZwCAD.Runtime;
 using CadApp = ZwSoft.ZwCAD.ApplicationServices.Application;
 using CadException = ZwSoft.ZwCAD.Runtime.Exception;
@@ -14,7 +13,6 @@ using System.Security.Policy;
 using System.Runtime.CompilerServices;
 
 using System.Windows.Media.Animation;
-using ZwSoft.Internal;
 
 namespace ZWBHP_Ribbon
 {
