@@ -57,6 +57,11 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public double GetBulgeAt(int index) => v[index].Bulge;
         public double GetStartWidthAt(int index) => v[index].StartWidth;
         public double GetEndWidthAt(int index) => v[index].EndWidth;
+        public double ConstantWidth
+        {
+            get => v.Count > 0 ? v[0].StartWidth : 0;
+            set => v = v.Select(x => { x.StartWidth = x.EndWidth = value; return x; }).ToList();
+        }
         public Point3d StartPoint => GetPoint3dAt(0);
         public Point3d EndPoint => Closed ? StartPoint : GetPoint3dAt(v.Count - 1);
         int Segments => Closed ? v.Count : v.Count - 1;
