@@ -284,8 +284,8 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
     public class Hatch : Entity
     {
-        /// <summary>A loop: its boundary objects and the boundary points they had when appended.</summary>
-        class Loop { public HatchLoopTypes Type; public ObjectId[] Ids; public Point2d[] Points; }
+        /// <summary>A loop: its type and boundary objects; the listing shows the boundaries' current vertices.</summary>
+        class Loop { public HatchLoopTypes Type; public ObjectId[] Ids; }
         List<Loop> loops = new List<Loop>();
         public HatchPatternType PatternType { get; private set; }
         public string PatternName { get; private set; } = "";
@@ -294,17 +294,13 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public Color BackgroundColor { get; set; }
         public void SetHatchPattern(HatchPatternType patternType, string patternName) { PatternType = patternType; PatternName = patternName; }
         public void EvaluateHatch(bool underEstimateNumLines) { }
-        public void AppendLoop(HatchLoopTypes loopType, ObjectIdCollection dbObjIds) => loops.Add(new Loop
-        {
-            Type = loopType,
-            Ids = Associative ? dbObjIds.ToArray() : new ObjectId[0],
-            Points = dbObjIds.Select(i => i.Obj).OfType<Polyline>().SelectMany(p => Enumerable.Range(0, p.NumberOfVertices).Select(p.GetPoint2dAt)).ToArray()
-        });
+        public void AppendLoop(HatchLoopTypes loopType, ObjectIdCollection dbObjIds) => loops.Add(new Loop { Type = loopType, Ids = dbObjIds.ToArray() });
         public int NumberOfLoops => loops.Count;
         public HatchLoopTypes LoopTypesAt(int loopIndex) => loops[loopIndex].Type;
-        public ObjectIdCollection GetAssociatedObjectIds() => new ObjectIdCollection(loops.SelectMany(l => l.Ids).ToArray());
+        public ObjectIdCollection GetAssociatedObjectIds() => new ObjectIdCollection(Associative ? loops.SelectMany(l => l.Ids).ToArray() : new ObjectId[0]);
         protected override void CopyParts() => loops = new List<Loop>(loops);
         internal override string Describe() => $" pattern={PatternType}:{PatternName} scale={Fmt.N(PatternScale)} background={BackgroundColor?.ToString() ?? "none"}"
-            + (Associative ? " associative" : "") + string.Concat(loops.Select(l => $" loop[{string.Join(" ", l.Ids.Select(i => i.Handle))}]" + string.Concat(l.Points.Select(p => " " + Fmt.P(p)))));
+            + (Associative ? " associative" : "") + string.Concat(loops.Select(l => $" loop[{string.Join(" ", l.Ids.Select(i => i.Handle))}]"
+                + string.Concat(l.Ids.Select(i => i.Obj).OfType<Polyline>().Select(p => p.Describe()))));
     }
 }
