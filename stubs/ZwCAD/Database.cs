@@ -12,7 +12,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 {
     public enum OpenMode { ForRead, ForWrite, ForNotify }
     public enum DuplicateRecordCloning { Ignore = 1, Replace, MangleName }
-    public enum FileOpenMode { OpenForReadAndReadShare = 1, OpenForReadAndWriteNoShare, OpenForReadAndAllShare, OpenTryForReadShare }
 
     public struct Handle
     {
@@ -29,8 +28,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public static ObjectId Null => default;
         public bool IsNull => Obj == null;
         public bool IsErased => Obj != null && Obj.IsErased;
-        public bool IsValid => Obj != null;
-        public Database Database => Obj?.Database;
         public Handle Handle => Obj?.Handle ?? default;
         public RXClass ObjectClass => Obj == null ? null : RXObject.GetClass(Obj.GetType());
         public static bool operator ==(ObjectId a, ObjectId b) => a.Obj == b.Obj;
@@ -60,24 +57,21 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public Handle Handle { get; internal set; }
         public ObjectId ObjectId => Database == null ? ObjectId.Null : new ObjectId(this);
         public ObjectId Id => ObjectId;
-        public ObjectId OwnerId { get; internal set; }
         public bool IsErased { get; internal set; }
-        public void Erase() => Erase(true);
-        public void Erase(bool erasing)
+        public void Erase()
         {
-            if (IsErased == erasing) return;
-            IsErased = erasing;
-            Database?.TransactionManager.Log(() => IsErased = !erasing);
+            if (IsErased) return;
+            IsErased = true;
+            Database?.TransactionManager.Log(() => IsErased = false);
         }
         public void UpgradeOpen() { }
-        public void DowngradeOpen() { }
         public ObjectIdCollection GetPersistentReactorIds() => new ObjectIdCollection(reactors.Where(r => !r.IsErased).ToArray());
 
         /// <summary>A copy outside any database.</summary>
         public virtual object Clone()
         {
             var c = (DBObject)MemberwiseClone();
-            c.Database = null; c.Handle = default; c.OwnerId = default; c.IsErased = false;
+            c.Database = null; c.Handle = default; c.IsErased = false;
             c.reactors = new List<ObjectId>();
             c.CopyParts();
             return c;
@@ -143,8 +137,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 if (line.StartsWith("BLOCK ") && !BlockTable.Has(line.Substring(6).Trim()))
                     BlockTable.Add(new BlockTableRecord { Name = line.Substring(6).Trim() });
         }
-        public void ReadDwgFile(string fileName, FileOpenMode mode, bool allowCPConversion, string password) =>
-            ReadDwgFile(fileName, FileShare.Read, allowCPConversion, password);
 
         /// <summary>Copies block definitions into the database of the owner block table; a name already there is mapped to the existing one.</summary>
         public void WblockCloneObjects(ObjectIdCollection identifiers, ObjectId id, IdMapping mapping, DuplicateRecordCloning cloning, bool deferTranslation)
@@ -153,25 +145,22 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             foreach (ObjectId src in identifiers)
             {
                 if (!(src.Obj is BlockTableRecord r)) continue;
-                bool cloned = !bt.Has(r.Name);
-                if (cloned)
+                if (!bt.Has(r.Name))
                 {
                     var copy = new BlockTableRecord { Name = r.Name };
                     bt.Add(copy);
                     foreach (Entity e in r.entities.Where(e => !e.IsErased)) copy.AppendEntity((Entity)e.Clone());
                 }
-                mapping.pairs.Add(new IdPair(src, bt[r.Name], cloned));
+                mapping.pairs.Add(new IdPair(src, bt[r.Name]));
             }
         }
     }
 
     public struct IdPair
     {
-        public IdPair(ObjectId key, ObjectId value, bool isCloned) { Key = key; Value = value; IsCloned = isCloned; }
+        public IdPair(ObjectId key, ObjectId value) { Key = key; Value = value; }
         public ObjectId Key { get; }
         public ObjectId Value { get; }
-        public bool IsCloned { get; }
-        public bool IsPrimary => true;
     }
 
     public class IdMapping : RXObject, IEnumerable<IdPair>
@@ -193,8 +182,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             open.Add(t);
             return t;
         }
-        public Transaction TopTransaction => open.LastOrDefault();
-        public int NumberOfActiveTransactions => open.Count;
         internal void Log(Action a) { if (open.Count > 0) undo.Add(a); }
         internal void End(Transaction t, bool commit)
         {
@@ -243,7 +230,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId Add(SymbolTableRecord record)
         {
             records.Add(record);
-            record.OwnerId = ObjectId;
             return Database.Add(record);
         }
         public IEnumerator<ObjectId> GetEnumerator() => records.Where(r => !r.IsErased).Select(r => r.ObjectId).ToList().GetEnumerator();
@@ -268,7 +254,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId AppendEntity(Entity entity)
         {
             entities.Add(entity);
-            entity.OwnerId = ObjectId;
             return Database.Add(entity);
         }
         public bool IsLayout => Name == ModelSpace || Name.StartsWith(PaperSpace, StringComparison.OrdinalIgnoreCase);
@@ -294,16 +279,11 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId SetAt(string searchKey, DBObject newValue)
         {
             if (searchKey == "*") searchKey = "*A" + ++anonymous;
-            newValue.OwnerId = ObjectId;
             if (newValue is Group g) g.Name = searchKey;
             entries.Add(new DBDictionaryEntry(searchKey, Database.Add(newValue)));
             return newValue.ObjectId;
         }
-        IEnumerable<DBDictionaryEntry> Live => entries.Where(e => !e.Value.IsErased);
-        public bool Contains(string key) => Live.Any(e => string.Equals(e.Key, key, StringComparison.OrdinalIgnoreCase));
-        public ObjectId GetAt(string key) => Live.FirstOrDefault(e => string.Equals(e.Key, key, StringComparison.OrdinalIgnoreCase))?.Value
-            ?? throw new Exception(ErrorStatus.KeyNotFound, key);
-        public IEnumerator<DBDictionaryEntry> GetEnumerator() => Live.ToList().GetEnumerator();
+        public IEnumerator<DBDictionaryEntry> GetEnumerator() => entries.Where(e => !e.Value.IsErased).ToList().GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
@@ -311,20 +291,15 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     public class Group : DBObject
     {
         List<ObjectId> ids = new List<ObjectId>();
-        public Group() { }
-        public Group(string description, bool selectable) { Description = description; Selectable = selectable; }
-        public string Name { get; set; }
-        public string Description { get; set; }
-        public bool Selectable { get; set; }
-        public bool IsAnonymous { get; private set; }
-        public void SetAnonymous() => IsAnonymous = true;
+        public Group(string description, bool selectable) { }
+        public string Name { get; internal set; }
+        public void SetAnonymous() { }
         public void Append(ObjectId id)
         {
             ids.Add(id);
             id.Obj.reactors.Add(ObjectId);
         }
         public ObjectId[] GetAllEntityIds() => ids.Where(i => !i.IsErased).ToArray();
-        public int NumEntities => GetAllEntityIds().Length;
         protected override void CopyParts() => ids = new List<ObjectId>(ids);
     }
 }

@@ -18,20 +18,11 @@ namespace ZwSoft.ZwCAD.EditorInput
         InitialBlankTerminatesInput = 1024, GovernedByUCSDetect = 4096, UseBasePointElevation = 16384
     }
 
-    public class Keyword
+    public class KeywordCollection : List<string>
     {
-        internal Keyword(string globalName, string localName) { GlobalName = globalName; LocalName = localName; }
-        public string GlobalName { get; }
-        public string LocalName { get; }
-    }
-
-    public class KeywordCollection : List<Keyword>
-    {
-        public void Add(string globalName) => Add(globalName, globalName);
-        public void Add(string globalName, string localName) => Add(new Keyword(globalName, localName));
-        public string GetDisplayString(bool showNoDefault) => "[" + string.Join("/", this.Select(k => k.LocalName)) + "]";
-        internal Keyword Find(string s) => this.FirstOrDefault(k => string.Equals(k.GlobalName, s, StringComparison.OrdinalIgnoreCase)
-            || string.Equals(k.LocalName, s, StringComparison.OrdinalIgnoreCase));
+        public string GetDisplayString(bool showNoDefault) => "[" + string.Join("/", this) + "]";
+        /// <summary>The keyword as defined that the input names, in any case; null for none.</summary>
+        internal string Find(string input) => this.FirstOrDefault(k => string.Equals(k, input, StringComparison.OrdinalIgnoreCase));
     }
 
     public abstract class PromptOptions
@@ -59,7 +50,6 @@ namespace ZwSoft.ZwCAD.EditorInput
     public class PromptEntityOptions : PromptOptions
     {
         public PromptEntityOptions(string message) : base(message) { }
-        public bool AllowNone { get; set; }
     }
 
     public class SelectionTextInputEventArgs : EventArgs
@@ -140,8 +130,8 @@ namespace ZwSoft.ZwCAD.EditorInput
                 string line = Ask(prompt);
                 if (line == null) return make(PromptStatus.Cancel, null);
                 if (line == "") return make(allowNone ? PromptStatus.None : PromptStatus.Cancel, null);
-                Keyword k = keywords.Find(line);
-                if (k != null) return make(PromptStatus.Keyword, k.GlobalName);
+                string k = keywords.Find(line);
+                if (k != null) return make(PromptStatus.Keyword, k);
                 T r = parse(line);
                 if (r != null) return r;
                 Console.Out.Write("\nInvalid input.");
@@ -168,7 +158,7 @@ namespace ZwSoft.ZwCAD.EditorInput
                 (s, k) => new PromptResult(s == PromptStatus.Keyword ? PromptStatus.OK : s, k));
 
         public PromptEntityResult GetEntity(PromptEntityOptions options) =>
-            Get(options.Text, options.Keywords, options.AllowNone,
+            Get(options.Text, options.Keywords, false,
                 l => document.Database.Find(l).Obj is Entity e ? new PromptEntityResult(PromptStatus.OK, null, e.ObjectId) : null,
                 (s, k) => new PromptEntityResult(s, k));
 
@@ -179,8 +169,8 @@ namespace ZwSoft.ZwCAD.EditorInput
             {
                 string line = Ask(options.MessageForAdding == "" ? "Select objects:" : options.MessageForAdding);
                 if (string.IsNullOrEmpty(line)) return new PromptSelectionResult(PromptStatus.Cancel, null);
-                Keyword k = options.Keywords.Find(line);
-                if (k != null) { options.OnKeyword(k.GlobalName); continue; }
+                string k = options.Keywords.Find(line);
+                if (k != null) { options.OnKeyword(k); continue; }
                 var ids = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(document.Database.Find)
                     .Where(i => i.Obj is Entity).Distinct().ToArray();
                 if (ids.Length > 0) return new PromptSelectionResult(PromptStatus.OK, new SelectionSet(ids));

@@ -24,7 +24,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
     public abstract class Entity : DBObject
     {
-        public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
+        public Color Color { get; set; } = Color.ByLayer;
         public string Layer { get; set; } = "0";
         public ObjectId LayerId
         {
@@ -63,7 +63,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             set => v = v.Select(x => { x.StartWidth = x.EndWidth = value; return x; }).ToList();
         }
         public Point3d StartPoint => GetPoint3dAt(0);
-        public Point3d EndPoint => Closed ? StartPoint : GetPoint3dAt(v.Count - 1);
         int Segments => Closed ? v.Count : v.Count - 1;
         Vector2d Along(int s) => v[(s + 1) % v.Count].P - v[s].P;
 
@@ -117,8 +116,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
     public class Circle : Curve
     {
-        public Circle() { }
-        public Circle(Point3d center, Vector3d normal, double radius) { Center = center; Radius = radius; }
         public Point3d Center { get; set; }
         public double Radius { get; set; }
         public override void TransformBy(Matrix3d m)
@@ -149,7 +146,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     public class AttributeDefinition : DBText
     {
         public string Tag { get; set; }
-        public string Prompt { get; set; }
         public bool Invisible { get; set; }
     }
 
@@ -174,7 +170,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId AppendAttribute(AttributeReference attribute)
         {
             items.Add(attribute);
-            attribute.OwnerId = owner.ObjectId;
             return owner.Database.Add(attribute);
         }
         public int Count => items.Count(a => !a.IsErased);
@@ -226,8 +221,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public ObjectId TableStyle { get; set; }
         public Cell[,] Cells { get; private set; } = new Cell[0, 0];
-        public int NumRows => Cells.GetLength(0);
-        public int NumColumns => Cells.GetLength(1);
         public double RowHeight { get; private set; }
         public double ColumnWidth { get; private set; }
         public override string Name => "*T" + Handle;
@@ -240,7 +233,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public void SetColumnWidth(double width) => ColumnWidth = width;
         public void SetBlockTableRecordId(int row, int column, ObjectId blockId, bool autoFit) => Cells[row, column].BlockTableRecordId = blockId;
         protected override void CopyParts() => Cells = (Cell[,])Cells.Clone();
-        internal override string Describe() => $" at={Fmt.P(Position)} size={NumRows}x{NumColumns} cells="
+        internal override string Describe() => $" at={Fmt.P(Position)} size={Cells.GetLength(0)}x{Cells.GetLength(1)} cells="
             + string.Join("|", Cells.Cast<Cell>().Select(c => c.BlockTableRecordId.IsNull ? c.TextString : "[" + ((BlockTableRecord)c.BlockTableRecordId.Obj).Name + "]"));
     }
 
@@ -248,7 +241,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public string Contents { get; set; } = "";
         public Point3d Location { get; set; }
-        public double TextHeight { get; set; }
         public override void TransformBy(Matrix3d m) => Location = Location.TransformBy(m);
         internal override string Describe() => $" at={Fmt.P(Location)} text=\"{Contents}\"";
     }
@@ -265,7 +257,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public void AddFirstVertex(int leaderLineIndex, Point3d point) => lines[leaderLineIndex].Insert(0, point);
         public void AddLastVertex(int leaderLineIndex, Point3d point) => lines[leaderLineIndex].Add(point);
         public void RemoveFirstVertex(int leaderLineIndex) { if (lines[leaderLineIndex].Count > 0) lines[leaderLineIndex].RemoveAt(0); }
-        public Point3d GetFirstVertex(int leaderLineIndex) => lines[leaderLineIndex][0];
         public Point3d GetLastVertex(int leaderLineIndex) => lines[leaderLineIndex].Last();
         public Point3d GetVertex(int leaderLineIndex, int index) => lines[leaderLineIndex][index];
         public int VerticesCount(int leaderLineIndex) => lines[leaderLineIndex].Count;
@@ -284,9 +275,8 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
     public class Hatch : Entity
     {
-        /// <summary>A loop: its type and boundary objects; the listing shows the boundaries' current vertices.</summary>
-        class Loop { public HatchLoopTypes Type; public ObjectId[] Ids; }
-        List<Loop> loops = new List<Loop>();
+        /// <summary>The boundary objects of each loop; the listing shows the boundaries' current vertices.</summary>
+        List<ObjectId[]> loops = new List<ObjectId[]>();
         public HatchPatternType PatternType { get; private set; }
         public string PatternName { get; private set; } = "";
         public bool Associative { get; set; }
@@ -294,13 +284,12 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public Color BackgroundColor { get; set; }
         public void SetHatchPattern(HatchPatternType patternType, string patternName) { PatternType = patternType; PatternName = patternName; }
         public void EvaluateHatch(bool underEstimateNumLines) { }
-        public void AppendLoop(HatchLoopTypes loopType, ObjectIdCollection dbObjIds) => loops.Add(new Loop { Type = loopType, Ids = dbObjIds.ToArray() });
+        public void AppendLoop(HatchLoopTypes loopType, ObjectIdCollection dbObjIds) => loops.Add(dbObjIds.ToArray());
         public int NumberOfLoops => loops.Count;
-        public HatchLoopTypes LoopTypesAt(int loopIndex) => loops[loopIndex].Type;
-        public ObjectIdCollection GetAssociatedObjectIds() => new ObjectIdCollection(Associative ? loops.SelectMany(l => l.Ids).ToArray() : new ObjectId[0]);
-        protected override void CopyParts() => loops = new List<Loop>(loops);
+        public ObjectIdCollection GetAssociatedObjectIds() => new ObjectIdCollection(Associative ? loops.SelectMany(l => l).ToArray() : new ObjectId[0]);
+        protected override void CopyParts() => loops = new List<ObjectId[]>(loops);
         internal override string Describe() => $" pattern={PatternType}:{PatternName} scale={Fmt.N(PatternScale)} background={BackgroundColor?.ToString() ?? "none"}"
-            + (Associative ? " associative" : "") + string.Concat(loops.Select(l => $" loop[{string.Join(" ", l.Ids.Select(i => i.Handle))}]"
-                + string.Concat(l.Ids.Select(i => i.Obj).OfType<Polyline>().Select(p => p.Describe()))));
+            + (Associative ? " associative" : "") + string.Concat(loops.Select(l => $" loop[{string.Join(" ", l.Select(i => i.Handle))}]"
+                + string.Concat(l.Select(i => i.Obj).OfType<Polyline>().SelectMany(p => Enumerable.Range(0, p.NumberOfVertices).Select(i => " " + Fmt.P(p.GetPoint2dAt(i)))))));
     }
 }

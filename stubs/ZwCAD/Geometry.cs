@@ -17,7 +17,6 @@ namespace ZwSoft.ZwCAD.Geometry
         public double X { get; }
         public double Y { get; }
         public static Point2d Origin => new Point2d(0, 0);
-        public double GetDistanceTo(Point2d p) => (p - this).Length;
         public static Vector2d operator -(Point2d a, Point2d b) => new Vector2d(a.X - b.X, a.Y - b.Y);
         public static Point2d operator +(Point2d a, Vector2d v) => new Point2d(a.X + v.X, a.Y + v.Y);
         public static Point2d operator -(Point2d a, Vector2d v) => new Point2d(a.X - v.X, a.Y - v.Y);
@@ -34,7 +33,6 @@ namespace ZwSoft.ZwCAD.Geometry
         public double X { get; }
         public double Y { get; }
         public double Length => Math.Sqrt(X * X + Y * Y);
-        public double Angle => (Math.Atan2(Y, X) + 2 * Math.PI) % (2 * Math.PI);
         public Vector2d GetNormal() => this * (1 / Length);
         public static Vector2d operator *(Vector2d v, double d) => new Vector2d(v.X * d, v.Y * d);
         public static Vector2d operator *(double d, Vector2d v) => v * d;
@@ -51,7 +49,6 @@ namespace ZwSoft.ZwCAD.Geometry
         public double Y { get; }
         public double Z { get; }
         public static Point3d Origin => new Point3d(0, 0, 0);
-        public double DistanceTo(Point3d p) => (p - this).Length;
         public Vector3d GetVectorTo(Point3d p) => p - this;
         public Point3d TransformBy(Matrix3d m) => new Point3d(
             m[0, 0] * X + m[0, 1] * Y + m[0, 2] * Z + m[0, 3],

@@ -43,28 +43,23 @@ namespace ZwSoft.ZwCAD.Runtime
             lock (all)
                 return all.TryGetValue(t, out var c) ? c : all[t] = new RXClass(t);
         }
-        public string Name => "ZcDb" + type.Name;
         public bool IsDerivedFrom(RXClass other) => other.type.IsAssignableFrom(type);
     }
 }
 
 namespace ZwSoft.ZwCAD.Colors
 {
-    public enum ColorMethod { ByBlock, ByLayer, ByColor, ByAci }
-
+    /// <summary>A true colour, or ByLayer (the default of an entity); ToString gives "R,G,B" or "BYLAYER".</summary>
     public class Color
     {
-        Color(ColorMethod method, short index, byte r, byte g, byte b) { ColorMethod = method; ColorIndex = index; Red = r; Green = g; Blue = b; }
-        public static Color FromRgb(byte red, byte green, byte blue) => new Color(ColorMethod.ByColor, 0, red, green, blue);
-        public static Color FromColorIndex(ColorMethod method, short index) => new Color(method, index, 0, 0, 0);
-        public ColorMethod ColorMethod { get; }
-        public short ColorIndex { get; }
+        readonly bool byLayer;
+        Color(bool isByLayer, byte r, byte g, byte b) { byLayer = isByLayer; Red = r; Green = g; Blue = b; }
+        public static Color FromRgb(byte red, byte green, byte blue) => new Color(false, red, green, blue);
+        internal static Color ByLayer => new Color(true, 0, 0, 0);
         public byte Red { get; }
         public byte Green { get; }
         public byte Blue { get; }
-        public bool IsByLayer => ColorMethod == ColorMethod.ByLayer;
         public System.Drawing.Color ColorValue => System.Drawing.Color.FromArgb(Red, Green, Blue);
-        public override string ToString() => ColorMethod == ColorMethod.ByColor ? $"{Red},{Green},{Blue}"
-            : ColorMethod == ColorMethod.ByAci ? ColorIndex.ToString() : ColorMethod.ToString().ToUpperInvariant();
+        public override string ToString() => byLayer ? "BYLAYER" : $"{Red},{Green},{Blue}";
     }
 }
