@@ -10,8 +10,8 @@ using Exception = ZwSoft.ZwCAD.Runtime.Exception;
 
 namespace ZwSoft.ZwCAD.DatabaseServices
 {
-    public enum OpenMode { ForRead, ForWrite, ForNotify }
-    public enum DuplicateRecordCloning { Ignore = 1, Replace, MangleName }
+    public enum OpenMode { ForRead, ForWrite }
+    public enum DuplicateRecordCloning { Ignore = 1 }
 
     public struct Handle
     {
@@ -37,18 +37,14 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public override string ToString() => $"({Handle})";
     }
 
-    public class ObjectIdCollection : List<ObjectId>, IDisposable
+    public class ObjectIdCollection : List<ObjectId>
     {
         public ObjectIdCollection() { }
         public ObjectIdCollection(ObjectId[] ids) : base(ids) { }
         public void Add(IEnumerable<ObjectId> ids) => AddRange(ids);
-        public void Dispose() { }
     }
 
-    public class DBObjectCollection : List<DBObject>, IDisposable
-    {
-        public void Dispose() { }
-    }
+    public class DBObjectCollection : List<DBObject> { }
 
     public class DBObject : RXObject
     {
@@ -163,12 +159,10 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId Value { get; }
     }
 
-    public class IdMapping : RXObject, IEnumerable<IdPair>
+    public class IdMapping
     {
         internal readonly List<IdPair> pairs = new List<IdPair>();
         public IdPair this[ObjectId key] => pairs.First(p => p.Key == key);
-        public IEnumerator<IdPair> GetEnumerator() => pairs.GetEnumerator();
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>Nested transactions share one undo log; an abort replays the entries made since it started.</summary>
@@ -206,11 +200,10 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public void Commit() => manager.End(this, true);
         public void Abort() => manager.End(this, false);
         public override void Dispose() => manager.End(this, false);
-        public DBObject GetObject(ObjectId id, OpenMode mode) => GetObject(id, mode, false);
-        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased)
+        public DBObject GetObject(ObjectId id, OpenMode mode)
         {
             if (id.IsNull) throw new Exception(ErrorStatus.NullObjectId);
-            if (id.IsErased && !openErased) throw new Exception(ErrorStatus.WasErased);
+            if (id.IsErased) throw new Exception(ErrorStatus.WasErased);
             return id.Obj;
         }
         public void AddNewlyCreatedDBObject(DBObject obj, bool add) { }
@@ -290,7 +283,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     /// <summary>A group: appending an entity puts the group among the entity's persistent reactors.</summary>
     public class Group : DBObject
     {
-        List<ObjectId> ids = new List<ObjectId>();
+        readonly List<ObjectId> ids = new List<ObjectId>();
         public Group(string description, bool selectable) { }
         public string Name { get; internal set; }
         public void SetAnonymous() { }
@@ -300,6 +293,5 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             id.Obj.reactors.Add(ObjectId);
         }
         public ObjectId[] GetAllEntityIds() => ids.Where(i => !i.IsErased).ToArray();
-        protected override void CopyParts() => ids = new List<ObjectId>(ids);
     }
 }

@@ -96,8 +96,7 @@ namespace ZwSoft.ZwCAD.EditorInput
     {
         readonly ObjectId[] ids;
         internal SelectionSet(ObjectId[] objectIds) { ids = objectIds; }
-        public int Count => ids.Length;
-        public ObjectId[] GetObjectIds() => (ObjectId[])ids.Clone();
+        public ObjectId[] GetObjectIds() => ids;
     }
 
     public class PromptSelectionResult : PromptResult
@@ -111,7 +110,7 @@ namespace ZwSoft.ZwCAD.EditorInput
         readonly Document document;
         internal Editor(Document doc) { document = doc; }
         public Matrix3d CurrentUserCoordinateSystem { get; set; }
-        public void WriteMessage(string message, params object[] parameter) => Console.Out.Write(parameter.Length > 0 ? string.Format(message, parameter) : message);
+        public void WriteMessage(string message) => Console.Out.Write(message);
 
         /// <summary>Shows the prompt and returns the next input line, trimmed; null for ESC or end of input.</summary>
         static string Ask(string prompt)

@@ -9,8 +9,8 @@ using ZwSoft.ZwCAD.Geometry;
 namespace ZwSoft.ZwCAD.DatabaseServices
 {
     public enum HatchPatternType { UserDefined, PreDefined, CustomDefined }
-    [Flags] public enum HatchLoopTypes { Default = 0, External = 1, Polyline = 2, Derived = 4, Textbox = 8, Outermost = 16 }
-    public enum AttachmentPoint { TopLeft = 1, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+    [Flags] public enum HatchLoopTypes { Default = 0, Outermost = 16 }
+    public enum AttachmentPoint { TopLeft = 1, BottomLeft = 7 }
     public enum TextAlignmentType { LeftAlignment, CenterAlignment, RightAlignment }
     public enum TextAttachmentType { AttachmentMiddleOfTop = 9 }
 

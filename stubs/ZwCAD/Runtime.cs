@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace ZwSoft.ZwCAD.Runtime
 {
-    public enum ErrorStatus { OK = 0, NotApplicable, InvalidInput, NullObjectId, WasErased, KeyNotFound, DuplicateRecordName, FileNotFound, NoDocument }
+    public enum ErrorStatus { OK = 0, InvalidInput, NullObjectId, WasErased, KeyNotFound, FileNotFound, NoDocument }
 
     public class Exception : System.Exception
     {
