@@ -71,7 +71,7 @@ namespace ZWBHP_Symbols.Special.Arrows
             for( int i = 0 ; i < arrowsFileNames.Length ; i++ )
             {
                 // usuwa końcówkę '.dwg' i wszystko przed nazwą symbolu
-                string ArrowsFile = arrowsFileNames[i].Substring(arrowsFileNames[i].LastIndexOf("\\") + 1);
+                string ArrowsFile = arrowsFileNames[i].Substring(arrowsFileNames[i].LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 // Drops the last four characters, the ".dwg" extension. For example,
                 // "...\Arrows\Left.dwg" gives "Left", which also names the PNG and the desc.ini
                 // key.
