@@ -100,7 +100,7 @@ namespace Library
             if (line.Contains(";"))
             {
                 int comPos = line.IndexOf(";", StringComparison.InvariantCultureIgnoreCase);
-                if (comPos > 0)
+                if (comPos >= 0)
                 {
                     line = line.Substring(0, comPos);
                 }
