@@ -34,7 +34,7 @@ namespace ZWBHP
                 string c = resourceManager.GetString(ID);
                 z = c;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 System.Windows.Forms.MessageBox.Show(e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Question);
                 z = "failed to load resource" + ID;
@@ -52,7 +52,7 @@ namespace ZWBHP
                 Assembly assebmly = Assembly.UnsafeLoadFrom(ass + "//SELROVIO.dll");
                 resourceManager = new ResourceManager("SELROVIO.Properties.Resources", assebmly);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 System.Windows.Forms.MessageBox.Show(e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Question);
             }

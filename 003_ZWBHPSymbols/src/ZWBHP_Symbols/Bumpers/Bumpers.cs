@@ -38,7 +38,7 @@ namespace ZWBHP_Symbols.Bumpers
             // The keyword converts an existing polyline instead of picking a first point.
             if (ppr.Status == PromptStatus.Keyword)
             {
-                var data = TwoColoredLine.ChangeExistingPolyline(246, 237, 14, 0, 0, 0, ZWBHP_Settings.LineWidth, ZWBHP_Settings.ScaleFactor, texts);
+                (Polyline poly, Polyline yellow) data = TwoColoredLine.ChangeExistingPolyline(246, 237, 14, 0, 0, 0, ZWBHP_Settings.LineWidth, ZWBHP_Settings.ScaleFactor, texts);
                 if (data.poly == null || data.yellow == null)
                     return;
                 objects.Add(data.poly.Id);
@@ -58,7 +58,7 @@ namespace ZWBHP_Symbols.Bumpers
             }
             else if (ppr.Status == PromptStatus.OK)
             {
-                var pair = TwoColoredLine.Draw(246, 237, 14, 0, 0, 0, ppr.Value, ZWBHP_Settings.LineWidth, texts.get("IDS_Layers_Bumpers"), texts);
+                (Polyline poly, Polyline yellow) pair = TwoColoredLine.Draw(246, 237, 14, 0, 0, 0, ppr.Value, ZWBHP_Settings.LineWidth, texts.get("IDS_Layers_Bumpers"), texts);
                 if (pair.poly == null || pair.yellow == null)
                     return;
                 objects.Add(pair.poly.Id);

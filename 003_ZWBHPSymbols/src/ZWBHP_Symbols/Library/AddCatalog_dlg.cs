@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Library;
+using ITextProvider = Library.ITextProvider;
 
 namespace ZWBHP_Symbols.Library
 {
