@@ -16,10 +16,11 @@ namespace ZWBHP.Tests
             // No licence is installed here, so the start hands on the unknown state.
             Assert.IsType<License.UnKnownState>(ZWBHP_App.Lic);
             Assert.Equal("Tak", ZWBHP_cmd.texts.get("IDS_Yes"));
-            string support = CadApp.ZcadApplication.Preferences.Files.SupportPath;
+            dynamic app = CadApp.ZcadApplication;
+            string support = app.Preferences.Files.SupportPath;
             Assert.EndsWith(ZWBHP_App.DataPath + @"\Hatches", support);
             Host.Netload(Path.Combine(Plugin.Dir, "ZWBHP.dll"));
-            Assert.Equal(support, (string)CadApp.ZcadApplication.Preferences.Files.SupportPath);
+            Assert.Equal(support, (string)app.Preferences.Files.SupportPath);
         }
 
         [Fact]
