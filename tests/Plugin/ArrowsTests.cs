@@ -6,11 +6,10 @@ using Xunit;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZWBHP_Symbols.Special.Arrows;
-using F = ZWBHP.Tests.HostFixture;
+using F = ZWBHP.Tests.Plugin;
 
 namespace ZWBHP.Tests
 {
-    [Collection("Host")]
     public class ArrowsTests
     {
         [Fact]

@@ -2,11 +2,10 @@ using System.Linq;
 using Xunit;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using F = ZWBHP.Tests.HostFixture;
+using F = ZWBHP.Tests.Plugin;
 
 namespace ZWBHP.Tests
 {
-    [Collection("Host")]
     public class LinesTests
     {
         [Fact]
@@ -41,7 +40,14 @@ namespace ZWBHP.Tests
             Polyline old = new Polyline();
             old.AddVertexAt(0, new Point2d(0, 0), 0.5, 0, 0);
             old.AddVertexAt(1, new Point2d(10, 0), 0, 0, 0);
-            F.Run("TWPS", F.Text("IDS_Select"), F.Add(old), F.Text("IDS_Yes"));
+            using (Transaction tr = F.Db.TransactionManager.StartTransaction())
+            {
+                BlockTable bt = (BlockTable)tr.GetObject(F.Db.BlockTableId, OpenMode.ForRead);
+                ((BlockTableRecord)tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite)).AppendEntity(old);
+                tr.AddNewlyCreatedDBObject(old, true);
+                tr.Commit();
+            }
+            F.Run("TWPS", F.Text("IDS_Select"), old.Handle.ToString(), F.Text("IDS_Yes"));
             Polyline pl = Assert.Single(F.All<Polyline>());
             Assert.NotEqual(old.ObjectId, pl.ObjectId);
             Assert.Equal("255,255,255", pl.Color.ToString());

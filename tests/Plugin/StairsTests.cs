@@ -2,11 +2,10 @@ using System.Linq;
 using Xunit;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
-using F = ZWBHP.Tests.HostFixture;
+using F = ZWBHP.Tests.Plugin;
 
 namespace ZWBHP.Tests
 {
-    [Collection("Host")]
     public class StairsTests
     {
         [Fact]
