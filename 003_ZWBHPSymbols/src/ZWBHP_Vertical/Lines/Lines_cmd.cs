@@ -9,7 +9,7 @@ namespace ZWBHP_Vertical.Lines
     /// </summary>
     public class Lines_cmd : ZWBHP_cmd
     {
-        public Lines_cmd() : base(new ZWBHP.Texts()) { }
+        public Lines_cmd() : base(new Texts()) { }
 
         //////////////////////////////////////////////////////
         protected void Run(Action worker)
@@ -21,7 +21,6 @@ namespace ZWBHP_Vertical.Lines
             else
             {
                 LicErr();
-                return;
             }
         }
         //////////////////////////////////////////////////////
