@@ -103,7 +103,6 @@ namespace ZWBHP.Tests
                 Assert.EndsWith("W001.dwg", line.Split('|')[2]);
                 Assert.True(File.Exists(line.Split('|')[2]));
 
-
                 tree.SelectedNode = Node(tree.Nodes, "IDS_Library_Nodes_Favorites");
                 Assert.Contains("W001", Listed(d));
                 Pick(d, "W001");
