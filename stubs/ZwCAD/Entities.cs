@@ -221,6 +221,8 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public ObjectId TableStyle { get; set; }
         public Cell[,] Cells { get; private set; } = new Cell[0, 0];
+        public int NumRows => Cells.GetLength(0);
+        public int NumColumns => Cells.GetLength(1);
         public double RowHeight { get; private set; }
         public double ColumnWidth { get; private set; }
         public override string Name => "*T" + Handle;
@@ -233,7 +235,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public void SetColumnWidth(double width) => ColumnWidth = width;
         public void SetBlockTableRecordId(int row, int column, ObjectId blockId, bool autoFit) => Cells[row, column].BlockTableRecordId = blockId;
         protected override void CopyParts() => Cells = (Cell[,])Cells.Clone();
-        internal override string Describe() => $" at={Fmt.P(Position)} size={Cells.GetLength(0)}x{Cells.GetLength(1)} cells="
+        internal override string Describe() => $" at={Fmt.P(Position)} size={NumRows}x{NumColumns} cells="
             + string.Join("|", Cells.Cast<Cell>().Select(c => c.BlockTableRecordId.IsNull ? c.TextString : "[" + ((BlockTableRecord)c.BlockTableRecordId.Obj).Name + "]"));
     }
 
