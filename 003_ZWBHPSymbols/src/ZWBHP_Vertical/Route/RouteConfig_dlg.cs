@@ -71,15 +71,17 @@ namespace ZWBHP_Vertical.Route
 
         private void B_Draw_Click(object sender, EventArgs e)
         {
+            // The warning does not stop drawing. The route is still drawn at the smaller width.
+            // It is shown before Dispose: under Mono a message box after it closes at once and
+            // the dialog's loop never ends.
+            if (szerokosc < MinWidth)
+                MessageBox.Show(texts.get("IDS_LowWidth"), texts.get("IDS_Warning"));
+
             // Saves the selections before the form is closed and disposed.
             UpdateSettings();
             Close();
             Dispose();
 
-
-            // The warning does not stop drawing. The route is still drawn at the smaller width.
-            if (szerokosc < MinWidth)
-                MessageBox.Show(texts.get("IDS_LowWidth"), texts.get("IDS_Warning"));
 
             Route_cmd.Draw(szerokosc, CB_refLine.SelectedIndex, texts);
         }
