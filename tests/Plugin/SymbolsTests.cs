@@ -94,7 +94,7 @@ namespace ZWBHP.Tests
             Assert.Equal(new[] { c.ObjectId }, h.GetAssociatedObjectIds().Cast<ObjectId>());
             MLeader m = Assert.Single(Plugin.All<MLeader>());
             // The leader runs from the bottom of the point to the last picked point.
-            Assert.Equal((2, new Point3d(100, 95, 0), new Point3d(150, 150, 0)), (m.VerticesCount(0), m.GetFirstVertex(0), m.GetLastVertex(0)));
+            Assert.Equal((2, new Point3d(100, 95, 0), new Point3d(150, 150, 0)), (m.VerticesCount(0), m.GetVertex(0, 0), m.GetLastVertex(0)));
             Assert.Equal(("150,150,150", "JESTEŚ TUTAJ"), (m.Color.ToString(), m.MLeaderText.Contents));
             Drawn.OnLayerInOneGroup("IDS_Layers_YouAreHere");
         }
