@@ -41,7 +41,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         public ObjectIdCollection() { }
         public ObjectIdCollection(ObjectId[] ids) : base(ids) { }
-        public void Add(IEnumerable<ObjectId> ids) => AddRange(ids);
+        public void Add(IEnumerable<ObjectId> ids) { if (ids != null) AddRange(ids); }
     }
 
     public class DBObjectCollection : List<DBObject> { }

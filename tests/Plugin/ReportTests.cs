@@ -47,6 +47,10 @@ namespace ZWBHP.Tests
             Application.Idle += h;
         }
 
+        /// <summary>The report dialog's rows, a cell's values joined by '|'.</summary>
+        static List<string> Rows(Form f) => Get<DataGridView>(f, "DGV_Report").Rows.Cast<DataGridViewRow>()
+            .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
+
         /// <summary>Runs ZWBHP:Report on the selection; returns the report's rows, read before acting on its dialog.</summary>
         static List<string> Report(string selection, Action<Form> act)
         {
@@ -55,8 +59,7 @@ namespace ZWBHP.Tests
             {
                 try
                 {
-                    rows = Get<DataGridView>(f, "DGV_Report").Rows.Cast<DataGridViewRow>()
-                        .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
+                    rows = Rows(f);
                     act(f);
                 }
                 finally { f.Close(); }
@@ -123,6 +126,30 @@ namespace ZWBHP.Tests
             Assert.Equal(new[] { "2|F001" }, rows);
             Assert.Equal(2, columns);
             Assert.Empty(Plugin.All<Table>());
+        }
+
+        [Fact]
+        public void ResetEmptiesTheReportAndAddingSignsListsThemAgain()
+        {
+            Plugin.Start();
+            Sign("F001", "0,0");
+            Sign("F001", "100,0");
+            List<string> reset = null, added = null;
+            List<string> rows = Report(Plugin.Text("IDS_All"), f =>
+            {
+                // Reset and Add each hide their dialog and open a new one.
+                OnOtherForm(f, r =>
+                {
+                    reset = Rows(r);
+                    OnOtherForm(r, a => { added = Rows(a); a.Close(); });
+                    Host.Input(Plugin.Text("IDS_All"));
+                    Get<Button>(r, "B_Add").PerformClick();
+                });
+                Get<Button>(f, "B_Reset").PerformClick();
+            });
+            Assert.Equal(new[] { "2|F001" }, rows);
+            Assert.Empty(reset);
+            Assert.Equal(rows, added);
         }
     }
 }
