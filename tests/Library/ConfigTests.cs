@@ -40,10 +40,11 @@ namespace LibraryTests
         [Fact]
         public void SeparatorIsChosenAndKeptInsideValues()
         {
-            var cfg = Read(":", "[S]", "LineWidth : 5", "Url:http://x", "Alone")[0];
+            var cfg = Read(":", "[S]", "LineWidth : 5", "Url:http://x", "Time:12::30", "Alone")[0];
             Assert.Equal(5, cfg.AsInt("LineWidth"));
             Assert.Equal("http://x", cfg.AsString("Url"));
-            Assert.Equal(2, cfg.Count);
+            Assert.Equal("12::30", cfg.AsString("Time"));
+            Assert.Equal(3, cfg.Count);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using Library;
 using Xunit;
 
@@ -61,6 +62,14 @@ namespace LibraryTests
         public void DistanceToLineIgnoresTheEnds()
         {
             Assert.Equal(4, new Line(new Point(0, 0), new Point(0, 2)).DistanceToLine(new Point(-4, 9)), 9);
+            // In the XY plane, like the segment distance: the ends' heights do not shorten it.
+            Assert.Equal(4, new Line(new Point(0, 0, 0), new Point(0, 2, 5)).DistanceToLine(new Point(-4, 9)), 9);
+        }
+
+        [Fact]
+        public void AtanOnTheYAxisIsAQuarterTurn()
+        {
+            Assert.Equal((Math.PI / 2, -Math.PI / 2), (UIMath.Atan(3, 0), UIMath.Atan(-3, 0)));
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Library
 
         void read()
         {
+            _configs = new Configs();
 
             foreach (var line in content)
             {
@@ -60,7 +61,7 @@ namespace Library
          * */
         void addParam(string l)
         {
-            var splited = l.Split(Separator.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            var splited = l.Split(Separator.ToCharArray(), 2, StringSplitOptions.RemoveEmptyEntries);
             if (splited.Length < 2) return;
 
             var tmp = splited.ToList();

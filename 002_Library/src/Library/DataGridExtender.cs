@@ -16,6 +16,8 @@ namespace Library
                 }
 
                 TextBox editor = grid.EditingControl as TextBox;
+                if (editor == null)
+                    return false;
                 editor.SelectionStart = position;
                 editor.SelectionLength = 0;
                 return true;

@@ -25,7 +25,7 @@ namespace Library
         {
             try
             {
-                Bitmap tmp = new Bitmap(path);
+                using Bitmap tmp = new Bitmap(path);
                 _histogram = new Dictionary<Color,int>();
                 for (int i = 0; i < tmp.Width; i++)
                 {
@@ -60,7 +60,7 @@ namespace Library
         {
             try
             {
-                Bitmap tmp = new Bitmap(path);
+                using Bitmap tmp = new Bitmap(path);
                 // Replaces any histogram built earlier. After an early true, it holds only the
                 // pixels scanned so far.
                 _histogram = new Dictionary<Color, int>();

@@ -64,13 +64,13 @@ namespace Library
             }
         }
         /// <summary>
-        /// Distance to the infinite line through sp and ep. Divides by Length, so coincident
-        /// endpoints give Infinity or NaN.
+        /// Distance to the infinite line through sp and ep, in the XY plane. Coincident endpoints
+        /// give Infinity or NaN.
         /// </summary>
         public double DistanceToLine(Point p)
         {
             // p2-p1 x p1-p
-            return Math.Abs((ep.X-sp.X)*(sp.Y-p.Y)-(sp.X-p.X)*(ep.Y-sp.Y))/this.Length;
+            return Math.Abs((ep.X-sp.X)*(sp.Y-p.Y)-(sp.X-p.X)*(ep.Y-sp.Y))/Math.Sqrt((ep.X-sp.X)*(ep.X-sp.X)+(ep.Y-sp.Y)*(ep.Y-sp.Y));
         }
 
         /// <summary>

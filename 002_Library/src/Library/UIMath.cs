@@ -39,9 +39,9 @@ namespace Library
             else
             {
                 if (y > 0.0)
-                    return Math.PI;
+                    return Math.PI / 2;
                 else if (y < 0.0)
-                    return -Math.PI;
+                    return -Math.PI / 2;
                 else
                     return 0.0;
             }

@@ -7,7 +7,7 @@ namespace Library
     {
         public static string GetMD5(this string str)
         {
-            MD5 md5 = System.Security.Cryptography.MD5.Create();
+            using MD5 md5 = System.Security.Cryptography.MD5.Create();
             // Hashes the UTF-8 bytes and yields 32 lowercase hex characters. A null string throws.
             byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
             StringBuilder sb = new StringBuilder();

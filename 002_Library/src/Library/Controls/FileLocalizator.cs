@@ -97,7 +97,7 @@ namespace Library.Controls
         }
         private void askForDir()
         {
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            using FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.ShowNewFolderButton = true;
             dlg.Description = CUE;
             DialogResult res=dlg.ShowDialog();

@@ -7,9 +7,8 @@ namespace Library.Controls
     {
         public static void ReversChecked(this TreeView tree)
         {
-            // TopNode is the first fully visible node, so only that node and its descendants are
-            // toggled, not its siblings.
-            ReversChecked(tree.TopNode);
+            foreach (TreeNode node in tree.Nodes)
+                ReversChecked(node);
         }
         /// <summary>
         /// Recursive reversing of the checked state of a node and all its children.
