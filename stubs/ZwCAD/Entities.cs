@@ -63,6 +63,8 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             set => v = v.Select(x => { x.StartWidth = x.EndWidth = value; return x; }).ToList();
         }
         public Point3d StartPoint => GetPoint3dAt(0);
+        /// <summary>The enclosed area (straight segments).</summary>
+        public double Area => Math.Abs(Enumerable.Range(0, v.Count).Sum(i => v[i].P.X * v[(i + 1) % v.Count].P.Y - v[(i + 1) % v.Count].P.X * v[i].P.Y)) / 2;
         int Segments => Closed ? v.Count : v.Count - 1;
         Vector2d Along(int s) => v[(s + 1) % v.Count].P - v[s].P;
 
@@ -285,7 +287,10 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public double PatternScale { get; set; } = 1;
         public Color BackgroundColor { get; set; }
         public void SetHatchPattern(HatchPatternType patternType, string patternName) { PatternType = patternType; PatternName = patternName; }
-        public void EvaluateHatch(bool underEstimateNumLines) { }
+        /// <summary>The filled area, worked out from the loops' boundaries when the hatch is evaluated.</summary>
+        public double Area { get; private set; }
+        public void EvaluateHatch(bool underEstimateNumLines) =>
+            Area = loops.SelectMany(l => l).Select(i => i.Obj).Sum(o => o is Polyline p ? p.Area : o is Circle c ? Math.PI * c.Radius * c.Radius : 0);
         public void AppendLoop(HatchLoopTypes loopType, ObjectIdCollection dbObjIds) => loops.Add(dbObjIds.ToArray());
         public int NumberOfLoops => loops.Count;
         public ObjectIdCollection GetAssociatedObjectIds() => new ObjectIdCollection(Associative ? loops.SelectMany(l => l).ToArray() : new ObjectId[0]);

@@ -1,6 +1,8 @@
 using System.Linq;
 using Xunit;
 using ZwSoft.ZwCAD.DatabaseServices;
+using ZwSoft.ZwCAD.Geometry;
+using CadApp = ZwSoft.ZwCAD.ApplicationServices.Application;
 
 namespace ZWBHP.Tests
 {
@@ -27,7 +29,9 @@ namespace ZWBHP.Tests
             Assert.Equal("0,0 40,0 40,20 0,20", Drawn.Pts(pl));
             Assert.Equal((W, W), (pl.GetStartWidthAt(2), pl.GetEndWidthAt(2)));
             Assert.Equal("0,0,0", pl.Color.ToString());
-            AssertHatch(Assert.Single(Plugin.All<Hatch>()), HatchPatternType.UserDefined, "DoubleHatch", "0,0,0", "246,237,14", pl);
+            Hatch h = Assert.Single(Plugin.All<Hatch>());
+            AssertHatch(h, HatchPatternType.CustomDefined, "DoubleHatch", "0,0,0", "246,237,14", pl);
+            Assert.Equal(800, h.Area);
             Drawn.OnLayerInOneGroup("IDS_Layers_Horizontal");
         }
 
@@ -44,7 +48,9 @@ namespace ZWBHP.Tests
             Assert.Equal(W, pl.GetStartWidthAt(1));
             Assert.Equal("246,237,14", pl.Color.ToString());
             // The out-of-use zone is transparent: no background colour.
-            AssertHatch(Assert.Single(Plugin.All<Hatch>()), HatchPatternType.UserDefined, "DoubleHatch", "246,237,14", null, pl);
+            Hatch h = Assert.Single(Plugin.All<Hatch>());
+            AssertHatch(h, HatchPatternType.CustomDefined, "DoubleHatch", "246,237,14", null, pl);
+            Assert.Equal(1000, h.Area);
             Drawn.OnLayerInOneGroup("IDS_Layers_Horizontal");
         }
 
@@ -89,11 +95,19 @@ namespace ZWBHP.Tests
             Plugin.Start();
             Plugin.Run("Crossing", "0,0", "40,0", "50,100", Plugin.Text("IDS_Yes"));
             Assert.Empty(Plugin.All<Polyline>());
-            var hatches = Plugin.All<Hatch>();
-            Assert.Equal(2, hatches.Count);
-            Hatch copy = hatches[1];
+            Hatch copy = Assert.Single(Plugin.All<Hatch>());
             Assert.Equal(("CrossingHatch", false), (copy.PatternName, copy.Associative));
-            Assert.Equal(Plugin.Text("IDS_Layers_Horizontal"), copy.Layer);
+            Drawn.OnLayerInOneGroup("IDS_Layers_Horizontal");
+        }
+
+        [Fact]
+        public void CrossingCancelledAtItsLengthLeavesTheDrawingAsItWas()
+        {
+            Plugin.Start();
+            Plugin.Run("Crossing", "0,0", "40,0", "ESC");
+            Assert.Empty(Plugin.All<Entity>());
+            Assert.Empty(Plugin.Groups());
+            Assert.Equal(Matrix3d.Identity, CadApp.DocumentManager.MdiActiveDocument.Editor.CurrentUserCoordinateSystem);
         }
     }
 }

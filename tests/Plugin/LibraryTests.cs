@@ -114,6 +114,27 @@ namespace ZWBHP.Tests
         }
 
         [Fact]
+        public void ALibraryFileThatCannotBeReadIsNotSavedOver()
+        {
+            KeepingStore(() =>
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(StorePath));
+                File.WriteAllText(StorePath, "[CATALOGS]\n0|" + Plugin.Dir + "\n");
+                typeof(Library_dlg).Assembly.GetType("ZWBHP_Symbols.Library.LibraryStore").GetField("loaded", Any).SetValue(null, false);
+                // Another session holds the file while the library opens, and lets it go before a favourite is added.
+                FileStream held = File.Open(StorePath, FileMode.Open, FileAccess.Read, FileShare.None);
+                WithLibrary((d, tree) =>
+                {
+                    held.Dispose();
+                    tree.SelectedNode = tree.Nodes[0];
+                    Pick(d, "W001");
+                    Get<Button>(d, "B_Favorite").PerformClick();
+                });
+                Assert.Equal("[CATALOGS]\n0|" + Plugin.Dir + "\n", File.ReadAllText(StorePath));
+            });
+        }
+
+        [Fact]
         public void InsertingASignDrawsItWithItsReferenceLineAndDescriptionAsOneGroup()
         {
             KeepingStore(() => WithLibrary((d, tree) =>

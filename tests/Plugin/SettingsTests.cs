@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -12,8 +13,11 @@ namespace ZWBHP.Tests
         {
             Plugin.Start();
             string saved = File.ReadAllText(ZWBHP_Settings.file);
+            CultureInfo culture = CultureInfo.CurrentCulture;
             try
             {
+                // Under a culture with a decimal point the file still gets the comma that is read back.
+                CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
                 Plugin.OnForm<Settings_dlg>(f =>
                 {
                     ((NumericUpDown)f.Controls["num_lineWidth"]).Value = 7.5m;
@@ -25,7 +29,11 @@ namespace ZWBHP.Tests
                 Assert.Equal(7.5, ZWBHP_Settings.LineWidth);
                 Assert.Equal(0.01, ZWBHP_Settings.ScaleFactor);
             }
-            finally { File.WriteAllText(ZWBHP_Settings.file, saved); }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+                File.WriteAllText(ZWBHP_Settings.file, saved);
+            }
         }
     }
 }

@@ -40,7 +40,8 @@ namespace ZWBHP.Tests
                 "90,40 110,40 110,60 90,60 90,40" }, posts);
             var hatches = Plugin.All<Hatch>();
             Assert.Equal(3, hatches.Count);
-            Assert.All(hatches, h => Assert.Equal(("SOLID", "246,237,14", 1), (h.PatternName, h.Color.ToString(), h.GetAssociatedObjectIds().Count)));
+            // Each post's fill is worked out from its square: 20 x 20.
+            Assert.All(hatches, h => Assert.Equal(("SOLID", "246,237,14", 1, 400.0), (h.PatternName, h.Color.ToString(), h.GetAssociatedObjectIds().Count, h.Area)));
             Drawn.OnLayerInOneGroup("IDS_Layers_Bumpers", 2);
         }
 
@@ -97,6 +98,15 @@ namespace ZWBHP.Tests
             Assert.Equal((2, new Point3d(100, 95, 0), new Point3d(150, 150, 0)), (m.VerticesCount(0), m.GetVertex(0, 0), m.GetLastVertex(0)));
             Assert.Equal(("150,150,150", "JESTEŚ TUTAJ"), (m.Color.ToString(), m.MLeaderText.Contents));
             Drawn.OnLayerInOneGroup("IDS_Layers_YouAreHere");
+        }
+
+        [Fact]
+        public void YouAreHereWithoutALeaderPointKeepsItsFirstLeader()
+        {
+            Plugin.Start();
+            Plugin.Run("YouAreHere", "100,100", "");
+            MLeader m = Assert.Single(Plugin.All<MLeader>());
+            Assert.Equal((2, new Point3d(100, 100, 0), new Point3d(100, 95, 0)), (m.VerticesCount(0), m.GetVertex(0, 0), m.GetLastVertex(0)));
         }
     }
 }

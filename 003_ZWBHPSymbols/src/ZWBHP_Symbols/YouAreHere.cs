@@ -72,6 +72,7 @@ namespace ZWBHP_Symbols
 
                 // Each picked point replaces the leader with a fresh clone that ends at that
                 // point; Enter or cancel keeps the last placement.
+                bool cloned = false;
                 while (true)
                 {
 
@@ -110,6 +111,7 @@ namespace ZWBHP_Symbols
                             // The variable must point at the clone, because the old leader is now
                             // erased and the next step reopens it by id.
                             MLL = cln;
+                            cloned = true;
 
                         }
 
@@ -123,11 +125,13 @@ namespace ZWBHP_Symbols
                 }
 
         
+                // A leader that was never replaced keeps its first placement.
+                if (cloned)
                 using (Transaction tr = doc.Database.TransactionManager.StartTransaction())
                 {
                     MLL = tr.GetObject(MLL.Id, OpenMode.ForWrite) as MLeader;
-                    // Two leading vertices are removed and the anchor is added back, so the
-                    // finished leader has a single start at the circle's edge.
+                    // Two leading vertices of the clone are removed and the anchor is added back,
+                    // so the finished leader has a single start at the circle's edge.
                     MLL.RemoveFirstVertex(0);
                     MLL.RemoveFirstVertex(0);
                     MLL.AddFirstVertex(0, new Point3d(firstPoint.X, firstPoint.Y - r, 0));

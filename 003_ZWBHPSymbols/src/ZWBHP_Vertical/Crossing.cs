@@ -56,7 +56,7 @@ namespace ZWBHP_Vertical
                 Polyline pline = new Polyline();
 
                 // Saved before the first transaction because the width step replaces the current
-                // UCS; both the jig and the success path put this one back.
+                // UCS; both a finished and a cancelled jig put this one back.
                 originalUCS = ed.CurrentUserCoordinateSystem;
                 Matrix3d newUCS;
 
@@ -90,8 +90,6 @@ namespace ZWBHP_Vertical
                     jig.Message = "\n" + texts.get("IDS_Crossing_Length");
                     if (jig.Evaluate())
                     {
-                        // Restored only on success; on a cancelled jig the editor stays in the
-                        // crossing-aligned UCS.
                         ed.CurrentUserCoordinateSystem = originalUCS;
                         var idsCol = new ObjectIdCollection();
                         idsCol.Add(hatchId);
@@ -104,7 +102,11 @@ namespace ZWBHP_Vertical
                     }
                     else
                     {
-                        tr.Dispose();
+                        // A cancelled jig takes back the width edge and its hatch.
+                        ed.CurrentUserCoordinateSystem = originalUCS;
+                        pline.Erase();
+                        tr.GetObject(hatchId, OpenMode.ForWrite).Erase();
+                        tr.Commit();
                         return;
                     }
                 }
@@ -128,12 +130,16 @@ namespace ZWBHP_Vertical
                         Hatch hatch = tr.GetObject(hatchId, OpenMode.ForWrite) as Hatch;
                         // The copy is made non-associative and gets its own loop from the boundary
                         // before the boundary is erased, so the fill does not depend on the
-                        // polyline once it is removed.
+                        // polyline once it is removed. It takes the original's place in its group.
                         Hatch newHatch = hatch.Clone() as Hatch;
 
                         newHatch.Associative = false;
                         ZWDrawer.Add(newHatch, tr, null);
                         newHatch.AppendLoop(HatchLoopTypes.Outermost, new ObjectIdCollection() { pline.ObjectId });
+                        newHatch.EvaluateHatch(true);
+                        foreach (ObjectId groupId in hatch.GetPersistentReactorIds())
+                            (tr.GetObject(groupId, OpenMode.ForWrite) as Group)?.Append(newHatch.ObjectId);
+                        hatch.Erase();
 
                         tr.Commit();
                     }

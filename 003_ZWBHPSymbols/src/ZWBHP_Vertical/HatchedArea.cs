@@ -60,11 +60,11 @@ namespace ZWBHP_Vertical
                         tr.Commit();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Every failure in this branch, not only a wrong entity type, ends in this one
-                    // message.
-                    ed.WriteMessage("\n" + texts.get("IDS_Drawing_NoPolylineSelected"));
+                    // A picked entity of another type gets this message; any other failure shows
+                    // its own.
+                    ed.WriteMessage("\n" + (ex is InvalidCastException ? texts.get("IDS_Drawing_NoPolylineSelected") : ex.Message));
                 }
             }
             else if (res.Status == PromptStatus.Keyword)
@@ -126,9 +126,9 @@ namespace ZWBHP_Vertical
                         if (!transparent) acHatch.BackgroundColor = Color.FromRgb(R1, G1, B1);
                         acHatch.EvaluateHatch(true);
 
-                        // kreskowanie is set as a user-defined pattern and replaces SOLID; the
+                        // kreskowanie names a custom pattern (Data\Hatches) and replaces SOLID; the
                         // scale was already set.
-                        acHatch.SetHatchPattern(HatchPatternType.UserDefined, kreskowanie);
+                        acHatch.SetHatchPattern(HatchPatternType.CustomDefined, kreskowanie);
 
                         //////////////////////////////////////////////////////
                         myCol.Add(pl.Id);
@@ -150,6 +150,7 @@ namespace ZWBHP_Vertical
                         // The loop is added only after the inner commit, so the polyline has a
                         // committed id for the associative boundary.
                         acHatch.AppendLoop(HatchLoopTypes.Outermost, loopIds);
+                        acHatch.EvaluateHatch(true);
                     }
 
                     tr.Commit();
@@ -212,7 +213,7 @@ namespace ZWBHP_Vertical
                     if (!transparent) acHatch.BackgroundColor = Color.FromRgb(R1, G1, B1);
                     acHatch.EvaluateHatch(true);
 
-                    acHatch.SetHatchPattern(HatchPatternType.UserDefined, kreskowanie);
+                    acHatch.SetHatchPattern(HatchPatternType.CustomDefined, kreskowanie);
 
                     myCol.Add(pl.Id);
                     myCol.Add(acHatch.Id);
@@ -232,6 +233,7 @@ namespace ZWBHP_Vertical
                     ObjectIdCollection loopIds = new ObjectIdCollection();
                     loopIds.Add(pl.ObjectId);
                     acHatch.AppendLoop(HatchLoopTypes.Outermost, loopIds);
+                    acHatch.EvaluateHatch(true);
                 }
 
                 tr.Commit();

@@ -10,6 +10,11 @@ namespace ZWBHP.Settings
     /// </summary>
     internal class SettingsFileHandler
     {
+        // Numbers are read and written with a comma decimal separator regardless of the system
+        // culture, so "0,35" reads as 0.35 and "0.35" does not.
+        static readonly NumberFormatInfo culture = new NumberFormatInfo { NumberDecimalSeparator = ",",
+            NumberGroupSeparator = "\u00A0" // nbsp
+        };
         /// <summary>
         /// Retrieves a parameter from a settings file by looking for the tag and then converting the value 
         /// to the tag datatype. 
@@ -20,16 +25,11 @@ namespace ZWBHP.Settings
         /// <returns> the value of the parameter converted to T </returns>
         internal static T GetParameterFromFile<T>(string file, string parameter) {
             T retVal = default(T);
-            // Numbers are parsed with a comma decimal separator regardless of the system culture,
-            // so "0,35" reads as 0.35 and "0.35" does not.
-            var culture = new NumberFormatInfo { NumberDecimalSeparator = ",",
-                NumberGroupSeparator = "\u00A0" // nbsp
-            };
             string[] lines = File.ReadAllLines(file);
             foreach (var line in lines) {
                 // Lines are split on the first colon; a line without one leaves a single element
                 // and cannot match a parameter with content after it.
-                string[] splitLine = line.Split(':');
+                string[] splitLine = line.Split(new[] { ':' }, 2);
                 // No break: if a tag appears several times the last occurrence wins; a missing tag
                 // returns default(T), e.g. 0.
                 if (splitLine[0] == parameter) {
@@ -47,9 +47,8 @@ namespace ZWBHP.Settings
             // The file is overwritten, so any parameter not in newValues is lost.
             using (var sw = new StreamWriter(file)) {
                 foreach (var parameter in newValues) {
-                    // Values are written with the current culture, which must produce the comma
-                    // decimal format the reader expects.
-                    sw.WriteLine(string.Format("{0}:{1}", parameter.Key, parameter.Value));
+                    // Values are written in the comma decimal format the reader expects.
+                    sw.WriteLine(string.Format(culture, "{0}:{1}", parameter.Key, parameter.Value));
                 }
             }
         }

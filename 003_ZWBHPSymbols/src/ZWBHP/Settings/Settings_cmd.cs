@@ -46,8 +46,8 @@ namespace ZWBHP.Settings
                 return;
             }
 
-            Settings_dlg dlg = new Settings_dlg(texts);
-            dlg.ShowDialog();
+            using (Settings_dlg dlg = new Settings_dlg(texts))
+                dlg.ShowDialog();
         }
     }
 }

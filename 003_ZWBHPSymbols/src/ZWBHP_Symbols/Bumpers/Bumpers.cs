@@ -111,6 +111,7 @@ namespace ZWBHP_Symbols.Bumpers
                     ZWDrawer.Add(hatch, trans);
                     ZWDrawer.Add(rec, trans);
                     hatch.AppendLoop(HatchLoopTypes.Outermost, new ObjectIdCollection(new ObjectId[] { rec.ObjectId }));
+                    hatch.EvaluateHatch(true);
                     objects.Add(hatch.Id);
                     objects.Add(rec.Id);
                     trans.Commit();

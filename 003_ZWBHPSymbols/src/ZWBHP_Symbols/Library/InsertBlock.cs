@@ -152,8 +152,8 @@ namespace ZWBHP_Symbols.Library
                 else
                 {
                     // The symbol is anchored on the last point picked for the pointer line, so the
-                    // line ends at the symbol.
-                    blkRef.Position = RefLine.GetLastVertex(0);
+                    // line ends at the symbol. The leader is reopened by id in this transaction.
+                    blkRef.Position = ((MLeader)tr.GetObject(RefLine.Id, OpenMode.ForRead)).GetLastVertex(0);
                 }
                     
 

@@ -69,7 +69,8 @@ namespace ZWBHP_Symbols.Library
         {
             if (loaded)
                 return;
-            // The flag is set before Load, so a load that throws is not retried in this session.
+            // The flag is set before Load; a store that cannot be read clears it again, so the next
+            // call retries and nothing is saved over the store meanwhile.
             loaded = true;
             Load();
         }
@@ -125,11 +126,13 @@ namespace ZWBHP_Symbols.Library
                     catch { /* damaged line — skipped */ }
                 }
             }
-            catch { /* a damaged store must not break the library */ }
+            catch { /* a damaged store must not break the library */ loaded = false; }
         }
 
         internal static void Save()
         {
+            if (!loaded)
+                return;
             try
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(StorePath));

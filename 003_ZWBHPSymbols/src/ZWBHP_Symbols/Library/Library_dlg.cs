@@ -540,13 +540,16 @@ namespace ZWBHP_Symbols.Library
                 return;
             }
 
+            Document document = ZwSoft.ZwCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+            // With no drawing open there is nothing to insert into, and the dialog stays shown.
+            if (document == null) return;
+
             SaveSessionSettings();
             // The dialog is hidden, not closed, so the instance and its state survive for the next
             // ShowForm. Settings are saved first, so they are kept even if the insertion throws.
             Hide();
 
             LibraryItem item = selectedItem;
-            Document document = ZwSoft.ZwCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             // A modeless dialog works outside a command, so the document is locked for the whole
             // insertion.
             using (document.LockDocument())

@@ -246,8 +246,8 @@ namespace ZWBHP_Symbols.Report
                 // after this handler returns, which is after the new dialog below is closed.
                 Close();
                 // The new dialog rebuilds Report and input from the merged ids.
-                var cmd = new DisplayReport_dlg( new ObjectIdCollection { idsDistinct } , texts );
-                cmd.ShowDialog();
+                using( var cmd = new DisplayReport_dlg( new ObjectIdCollection { idsDistinct } , texts ) )
+                    cmd.ShowDialog();
             }
         }
 
@@ -262,8 +262,8 @@ namespace ZWBHP_Symbols.Report
             // constructor overwrites the static input and Report.
             Close();
             // tworzy je ponownie z nowymi ustawieniami
-            var cmd = new DisplayReport_dlg( null , texts );
-            cmd.ShowDialog();
+            using( var cmd = new DisplayReport_dlg( null , texts ) )
+                cmd.ShowDialog();
         }
 
         /// <summary>

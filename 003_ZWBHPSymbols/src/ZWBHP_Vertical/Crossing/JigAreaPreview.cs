@@ -61,10 +61,8 @@ namespace ZWBHP_Vertical.Crossing
                 CalriTor.ZWPrinter.Print(ZwSoft.ZwCAD.Runtime.ErrorStatus.InvalidInput);
                 return false;
             }
-            // bSuccess is not part of the return value; true is returned whatever the drag status,
-            // and false only for a null result.
             bSuccess = ((pr.Status == PromptStatus.OK));
-            return true;
+            return bSuccess;
         }
 
         protected override SamplerStatus Sampler(JigPrompts prompts)

@@ -83,7 +83,7 @@ namespace ZWBHP_Vertical.Route
             Dispose();
 
 
-            Route_cmd.Draw(szerokosc, CB_refLine.SelectedIndex, texts);
+            Route_cmd.Draw(szerokosc, RouteConfig_Settings.SelectedRefLine, texts);
         }
 
         private void Width_ValueChanged(object sender, EventArgs e)
@@ -129,7 +129,7 @@ namespace ZWBHP_Vertical.Route
                         return 2 * transporterWidth + 180;
                     }
                 }
-                else    // DLA PIESZYCH
+                else    // TYLKO ŚRODKI TRANSPORTU
                 {
                     return 2 * transporterWidth + 90;
                 }
@@ -147,7 +147,7 @@ namespace ZWBHP_Vertical.Route
                         return transporterWidth + 90;
                     }
                 }
-                else    // DLA PIESZYCH
+                else    // TYLKO ŚRODKI TRANSPORTU
                 {
                     return transporterWidth + 60;
                 }
